@@ -1,6 +1,11 @@
 // Stand-in for the Android views and the Xamarin.Forms Android platform, which run only on Android.
+using Android.App;
 using Android.Content.Res;
 using Android.Graphics;
+using Android.OS;
+using System;
+using System.Reflection;
+using Xamarin.Forms.Internals;
 using AView = Android.Views.View;
 
 namespace Android.App
@@ -67,9 +72,41 @@ namespace Android.Views
     }
 }
 
+namespace Xamarin.Forms
+{
+    public static class Forms
+    {
+        public static void Init(Activity activity, Bundle bundle)
+        {
+            Device.PlatformServices = DispatchProxy.Create<IPlatformServices, Services>();
+            Registrar.RegisterAll(new Type[0]);
+        }
+
+        // Registrar.RegisterAll asks the platform services only for GetAssemblies.
+        private class Services : DispatchProxy
+        {
+            protected override object Invoke(MethodInfo method, object[] args) => AppDomain.CurrentDomain.GetAssemblies();
+        }
+    }
+}
+
 namespace Xamarin.Forms.Platform.Android
 {
     public abstract class PlatformEffect : PlatformEffect<global::Android.Views.ViewGroup, AView>
     {
+    }
+
+    public class VisualElementRenderer : global::Android.Views.ViewGroup, IEffectControlProvider
+    {
+        public AView Control { get; set; }
+
+        public void RegisterEffect(Effect effect)
+        {
+            if (effect is PlatformEffect platformEffect)
+            {
+                platformEffect.SetContainer(this);
+                platformEffect.SetControl(Control);
+            }
+        }
     }
 }

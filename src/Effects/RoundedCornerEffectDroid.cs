@@ -7,6 +7,9 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ResolutionGroupName("Component.Wellbeing.Onboarding")]
+[assembly: ExportEffect(typeof(Component.Wellbeing.Onboarding.Droid.Effects.RoundedCornerEffectDroid), "RoundedCornerEffect")]
+
 namespace Component.Wellbeing.Onboarding.Droid.Effects
 {
     /// <summary>
